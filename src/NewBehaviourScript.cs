@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// This behaviour has empty Start and Update methods, so attaching it has no effect.
+/// </summary>
+public class NewBehaviourScript : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+
+public class camera : MonoBehaviour {
+
+    public GameObject cam1;
+    public GameObject cam2;
+
+	// Use this for initialization
+	void Start () {
+   
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        // Runs every frame, so cam1 stays off and cam2 on.
+        cam1.gameObject.SetActive(false);
+        cam2.gameObject.SetActive(true);
+	}
+}
