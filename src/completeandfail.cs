@@ -28,15 +28,14 @@ public class completeandfail : MonoBehaviour {
             Debug.Log("Level Completed.!!!");
             print("level clear no: " + PlayerPrefs.GetInt("LevelsCleared"));
 			// Progress only rises when this level is at or past the saved value, so replaying an
-			// earlier level leaves it unchanged. The += also advances levelno itself: levelno 3
-			// saves 4 and leaves levelno at 4.
+			// earlier level leaves it unchanged. levelno itself stays: levelno 3 saves 4 and leaves
+			// levelno at 3.
 			if (PlayerPrefs.GetInt ("LevelsCleared") <= Levels.levelno) 
 			{
-				PlayerPrefs.SetInt("LevelsCleared",Levels.levelno+=1);
+				PlayerPrefs.SetInt("LevelsCleared",Levels.levelno+1);
 				PlayerPrefs.Save();
                 print("prefs");
 			}
-            Time.timeScale = 0;
             StartCoroutine(levelcomplete());
 			
 		}

@@ -1,0 +1,83 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class MenuTests : EngineTest {
+	[Fact]
+	public void MainMenu_shows_its_panels_and_answers_its_buttons ()
+	{
+		var m = Scripted<MainMenu> ();
+		m.Loading = Obj ("loading");
+		m.MainPanel = Obj ("main", false);
+		m.levelSelectionPanel = Obj ("levels", false);
+		m.Exit = Obj ("exit", false);
+		m.Soundn = Obj ("soundn");
+		m.Soundf = Obj ("soundf", false);
+		Engine.Run (4.9f);
+		Shown (m.Loading);
+		Engine.Run (0.2f);
+		Hidden (m.Loading);
+		Shown (m.MainPanel);
+		m.Play ();
+		Shown (m.levelSelectionPanel);
+		Hidden (m.MainPanel);
+		Assert.True (m.GetComponent<AudioSource> ().isPlaying);
+		m.back ();
+		Shown (m.MainPanel);
+		Hidden (m.levelSelectionPanel);
+		Engine.key = KeyCode.Escape;
+		Engine.Frame ();
+		Shown (m.Exit);
+		Engine.key = KeyCode.None;
+		m.No ();
+		Engine.Frame ();
+		Hidden (m.Exit);
+		m.SoundOn ();
+		Assert.Equal (0, AudioListener.volume);
+		Shown (m.Soundf);
+		Hidden (m.Soundn);
+		m.SoundOff ();
+		Assert.Equal (1, AudioListener.volume);
+		Shown (m.Soundn);
+		Hidden (m.Soundf);
+		m.More ();
+		Assert.Contains ("OpenURL https://play.google.com/store/", log.ToString ());
+		m.Yes ();
+		Assert.True (Engine.quit);
+		Time.timeScale = 0;
+		Assert.Equal (0, Press (m.menu));
+		Assert.Equal (1, Time.timeScale);
+	}
+
+	[Fact]
+	public void Levels_hides_cleared_locks_and_Level1_resets_count_and_loads_scene_1 ()
+	{
+		PlayerPrefs.SetInt ("LevelsCleared", 3);
+		PlayerPrefs.SetInt ("count", 5);
+		var l = Scripted<Levels> ();
+		l.lockImages = new[] { Obj ("lock2"), Obj ("lock3"), Obj ("lock4") };
+		Engine.Frame ();
+		Hidden (l.lockImages[0], l.lockImages[1]);
+		Shown (l.lockImages[2]);
+		Assert.Equal (1, Press (l.Level1));
+		Assert.Equal (1, Levels.levelno);
+		Assert.Equal (0, PlayerPrefs.GetInt ("count"));
+		Assert.True (l.GetComponent<AudioSource> ().isPlaying);
+		Assert.Contains ("Activity indicator started", log.ToString ());
+	}
+
+	[Fact]
+	public void LevelsSelection_shows_only_the_level_the_menu_chose ()
+	{
+		GameObject[] roots = null;
+		Engine.buildScene = i => roots = Wire (new GameObject ("selection").AddComponent<LevelsSelection> (), "Level", 10, name => new GameObject (name));
+		Levels.levelno = 0;
+		Engine.Load (1);
+		Engine.Frame ();
+		Hidden (roots);
+		// Level7 sets levelno after LoadLevel: the load at the end of the frame still sees 7.
+		Scripted<Levels> ().Level7 ();
+		Engine.Run (0.1f);
+		Assert.Equal (new[] { "Level7" }, roots.Where (r => r.activeSelf).Select (r => r.name));
+	}
+}
