@@ -29,8 +29,8 @@ public class comp_fail : MonoBehaviour {
             AudioListener.volume = 0;
             Debug.Log("count=" + count);
             comp.SetActive(true);
-            // Zero time scale freezes physics and WaitForSeconds; resume, restart and menu set it
-            // back to 1.
+            // Zero time scale freezes physics and WaitForSeconds; resume, restart, menu and next set
+            // it back to 1.
             Time.timeScale = 0;
 			AdsManager.Instance.ShowUnityAddAndAdmob();
         }
@@ -75,6 +75,7 @@ public class comp_fail : MonoBehaviour {
     {
         AudioListener.volume = 1;
         Application.LoadLevel(Application.loadedLevel + 1);
+        Time.timeScale = 1;
 
     }
     public void resume()

@@ -78,6 +78,7 @@ public class compl_fail : MonoBehaviour {
 		gameObject.GetComponent<AudioSource>().mute = false;
 		// next loads the following build index, so a scene must exist at loadedLevel + 1.
 		Application.LoadLevel (Application.loadedLevel+1);
+		Time.timeScale = 1;
 	}
 
 	public void resume()

@@ -18,6 +18,7 @@ public class four_vehicles : MonoBehaviour {
 	void Start () {
         car2.GetComponent<RCCCarControllerV2>().enabled = false;
         car3.GetComponent<RCCCarControllerV2>().enabled = false;
+        car4.GetComponent<RCCCarControllerV2>().enabled = false;
         cube.SetActive(false);
         cub1.SetActive(false);
         cub2.SetActive(false);

@@ -13,7 +13,7 @@ public class main_menu : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		
+		StartCoroutine (loadingscreen());
 	
 	}
 	

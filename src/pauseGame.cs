@@ -40,6 +40,7 @@ public class pauseGame : MonoBehaviour {
 		// timeScale is global, so setting it after LoadLevel still takes effect in the loaded
 		// scene.
 		Time.timeScale=1f;
+		AudioListener.volume = 1;
         ispause = false;
 	}
 	
@@ -49,6 +50,7 @@ public class pauseGame : MonoBehaviour {
 		pauseWindow.SetActive(false);
 		Application.LoadLevel(Application.loadedLevel);
 		Time.timeScale = 1f;
+		AudioListener.volume = 1;
         ispause = false; 
 	}
 	
@@ -57,5 +59,6 @@ public class pauseGame : MonoBehaviour {
 		AudioSource.PlayClipAtPoint(ButtonClick, transform.position);
 		pauseWindow.SetActive(false);
 		Time.timeScale = 1f;
+		AudioListener.volume = 1;
 	}
 }

@@ -58,4 +58,110 @@ public class LevelEndTests : EngineTest {
 		Assert.Equal (1, Press (g.Next));
 		Assert.Equal (6, Levels.levelno);
 	}
+
+	[Fact]
+	public void comp_fail_counts_a_finish_fails_on_sad_and_every_button_brings_sound_and_time_back ()
+	{
+		Engine.Load (4);
+		PlayerPrefs.SetInt ("count", 3);
+		var c = Scripted<comp_fail> ();
+		c.comp = Obj ("comp", false);
+		c.fail = Obj ("fail", false);
+		c.paused = Obj ("paused", false);
+		Contact (c, "Finish");
+		Assert.Equal (4, PlayerPrefs.GetInt ("count"));
+		Assert.Equal (0, AudioListener.volume);
+		Shown (c.comp);
+		Assert.Equal (0, Time.timeScale);
+		Assert.Contains ("Ad: ShowUnityAddAndAdmob", log.ToString ());
+		Assert.Equal (5, Press (c.next));
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
+		// A replay of scene 5 below the saved count leaves it; "sad" fails the level.
+		PlayerPrefs.SetInt ("count", 7);
+		Contact (c, "Finish");
+		Assert.Equal (7, PlayerPrefs.GetInt ("count"));
+		Contact (c, "sad");
+		Shown (c.fail);
+		Assert.Equal (0, AudioListener.volume);
+		Assert.Equal (0, Time.timeScale);
+		Assert.Contains ("Ad: ShowHeyzapAdmobUnityApplovin", log.ToString ());
+		Assert.Equal (5, Press (c.restart));
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
+		c.pauseghghg ();
+		Shown (c.paused);
+		Assert.Equal (0, Time.timeScale);
+		Assert.Equal (0, AudioListener.volume);
+		c.resume ();
+		Hidden (c.paused);
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
+		c.pauseghghg ();
+		Assert.Equal (0, Press (c.menu));
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
+	}
+
+	[Fact]
+	public void compl_fail_fails_counts_a_finish_and_every_button_brings_sound_and_time_back ()
+	{
+		Engine.Load (2);
+		var c = Scripted<compl_fail> ();
+		c.fail = Obj ("fail", false);
+		c.complete = Obj ("complete", false);
+		c.pause_panal = Obj ("pause", false);
+		Trigger (c, "fail");
+		Shown (c.fail);
+		Assert.Equal (0, Time.timeScale);
+		Assert.Equal (2, Press (c.restart));
+		Assert.Equal (1, Time.timeScale);
+		Contact (c, "Finish");
+		Shown (c.complete);
+		Assert.Equal (1, PlayerPrefs.GetInt ("count"));
+		Assert.Equal (0, Time.timeScale);
+		Assert.Equal (3, Press (c.next));
+		Assert.Equal (1, Time.timeScale);
+		c.pause ();
+		Shown (c.pause_panal);
+		Assert.Equal (0, Time.timeScale);
+		Assert.Equal (0, AudioListener.volume);
+		c.resume ();
+		Hidden (c.pause_panal);
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
+		c.pause ();
+		Assert.Equal (0, Press (c.menu));
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
+	}
+
+	[Fact]
+	public void pauseGame_pauses_and_every_button_brings_sound_and_time_back ()
+	{
+		Engine.Load (3);
+		var p = Scripted<pauseGame> ();
+		p.pauseWindow = Obj ("window");
+		p.ButtonClick = new AudioClip ("click");
+		Engine.Frame ();
+		Hidden (p.pauseWindow);
+		p.pause ();
+		Shown (p.pauseWindow);
+		Assert.Equal (0, Time.timeScale);
+		Assert.Equal (0, AudioListener.volume);
+		Assert.Contains ("PlayClipAtPoint click", log.ToString ());
+		p.resume ();
+		Hidden (p.pauseWindow);
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
+		p.pause ();
+		Assert.Equal (3, Press (p.restart));
+		Hidden (p.pauseWindow);
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
+		p.pause ();
+		Assert.Equal (0, Press (p.goToMenu));
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
+	}
 }

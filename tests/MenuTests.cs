@@ -50,6 +50,53 @@ public class MenuTests : EngineTest {
 	}
 
 	[Fact]
+	public void main_menu_shows_its_panels_and_answers_its_buttons ()
+	{
+		var m = Scripted<main_menu> ();
+		m.loading_panal = Obj ("loading");
+		m.main_menu_panal = Obj ("main", false);
+		m.level_selection = Obj ("levels", false);
+		m.quit_panal = Obj ("quit", false);
+		m.soundon = Obj ("soundon");
+		m.soundoff = Obj ("soundoff", false);
+		Engine.Run (4.9f);
+		Shown (m.loading_panal);
+		Engine.Run (0.2f);
+		Hidden (m.loading_panal);
+		Shown (m.main_menu_panal);
+		m.play ();
+		Shown (m.level_selection);
+		Hidden (m.main_menu_panal);
+		Assert.True (m.GetComponent<AudioSource> ().isPlaying);
+		Assert.Contains ("Ad: DestroyNativeLargeTopLeft\nAd: DestroyNativeLargeTopRight", log.ToString ());
+		m.back ();
+		Shown (m.main_menu_panal);
+		Hidden (m.level_selection);
+		Assert.EndsWith ("Ad: ShowInterstitial\n", log.ToString ());
+		// Escape shows the quit panel on the frame it goes down, not while it is held.
+		Engine.key = KeyCode.Escape;
+		Engine.Frame ();
+		Shown (m.quit_panal);
+		m.no ();
+		Engine.Frame ();
+		Hidden (m.quit_panal);
+		m.soundn ();
+		Assert.Equal (0, AudioListener.volume);
+		Shown (m.soundoff);
+		Hidden (m.soundon);
+		m.soundf ();
+		Assert.Equal (1, AudioListener.volume);
+		Shown (m.soundon);
+		Hidden (m.soundoff);
+		m.more ();
+		m.rateus ();
+		Assert.Contains ("OpenURL https://play.google.com/store/", log.ToString ());
+		Assert.EndsWith ("OpenURL \n", log.ToString ());
+		m.yes ();
+		Assert.True (Engine.quit);
+	}
+
+	[Fact]
 	public void Levels_hides_cleared_locks_and_Level1_resets_count_and_loads_scene_1 ()
 	{
 		PlayerPrefs.SetInt ("LevelsCleared", 3);
