@@ -10,6 +10,13 @@ public class LevelEndTests : EngineTest {
 		return bus;
 	}
 
+	// Time runs and sound is on, or time is frozen and sound off.
+	static void Running (bool on)
+	{
+		Assert.Equal (on ? 1 : 0, Time.timeScale);
+		Assert.Equal (on ? 1 : 0, AudioListener.volume);
+	}
+
 	[Fact]
 	public void completeandfail_saves_the_next_level_shows_complete_then_Next_plays_it ()
 	{
@@ -70,37 +77,30 @@ public class LevelEndTests : EngineTest {
 		c.paused = Obj ("paused", false);
 		Contact (c, "Finish");
 		Assert.Equal (4, PlayerPrefs.GetInt ("count"));
-		Assert.Equal (0, AudioListener.volume);
 		Shown (c.comp);
-		Assert.Equal (0, Time.timeScale);
+		Running (false);
 		Assert.Contains ("Ad: ShowUnityAddAndAdmob", log.ToString ());
 		Assert.Equal (5, Press (c.next));
-		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, AudioListener.volume);
+		Running (true);
 		// A replay of scene 5 below the saved count leaves it; "sad" fails the level.
 		PlayerPrefs.SetInt ("count", 7);
 		Contact (c, "Finish");
 		Assert.Equal (7, PlayerPrefs.GetInt ("count"));
 		Contact (c, "sad");
 		Shown (c.fail);
-		Assert.Equal (0, AudioListener.volume);
-		Assert.Equal (0, Time.timeScale);
+		Running (false);
 		Assert.Contains ("Ad: ShowHeyzapAdmobUnityApplovin", log.ToString ());
 		Assert.Equal (5, Press (c.restart));
-		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, AudioListener.volume);
+		Running (true);
 		c.pauseghghg ();
 		Shown (c.paused);
-		Assert.Equal (0, Time.timeScale);
-		Assert.Equal (0, AudioListener.volume);
+		Running (false);
 		c.resume ();
 		Hidden (c.paused);
-		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, AudioListener.volume);
+		Running (true);
 		c.pauseghghg ();
 		Assert.Equal (0, Press (c.menu));
-		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, AudioListener.volume);
+		Running (true);
 	}
 
 	[Fact]
@@ -124,16 +124,13 @@ public class LevelEndTests : EngineTest {
 		Assert.Equal (1, Time.timeScale);
 		c.pause ();
 		Shown (c.pause_panal);
-		Assert.Equal (0, Time.timeScale);
-		Assert.Equal (0, AudioListener.volume);
+		Running (false);
 		c.resume ();
 		Hidden (c.pause_panal);
-		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, AudioListener.volume);
+		Running (true);
 		c.pause ();
 		Assert.Equal (0, Press (c.menu));
-		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, AudioListener.volume);
+		Running (true);
 	}
 
 	[Fact]
@@ -147,21 +144,17 @@ public class LevelEndTests : EngineTest {
 		Hidden (p.pauseWindow);
 		p.pause ();
 		Shown (p.pauseWindow);
-		Assert.Equal (0, Time.timeScale);
-		Assert.Equal (0, AudioListener.volume);
+		Running (false);
 		Assert.Contains ("PlayClipAtPoint click", log.ToString ());
 		p.resume ();
 		Hidden (p.pauseWindow);
-		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, AudioListener.volume);
+		Running (true);
 		p.pause ();
 		Assert.Equal (3, Press (p.restart));
 		Hidden (p.pauseWindow);
-		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, AudioListener.volume);
+		Running (true);
 		p.pause ();
 		Assert.Equal (0, Press (p.goToMenu));
-		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, AudioListener.volume);
+		Running (true);
 	}
 }

@@ -127,4 +127,39 @@ public class MenuTests : EngineTest {
 		Engine.Run (0.1f);
 		Assert.Equal (new[] { "Level7" }, roots.Where (r => r.activeSelf).Select (r => r.name));
 	}
+
+	static levels LevelMenu ()
+	{
+		var l = Scripted<levels> ();
+		l.lockimages = new[] { Obj ("lock2"), Obj ("lock3"), Obj ("lock4") };
+		l.loading = Obj ("loading", false);
+		l.level_selection = Obj ("selection");
+		return l;
+	}
+
+	[Fact]
+	public void levels_unlocks_loads_level_N_plus_1_and_hides_its_loading_panel_after_5_s ()
+	{
+		// With only the menu in the build, the load is refused and the loading panel outlives it.
+		Engine.sceneCount = 1;
+		var first = LevelMenu ();
+		first.level1 ();
+		Assert.True (PlayerPrefs.HasKey ("count"));
+		Hidden (first.level_selection);
+		Shown (first.loading);
+		Assert.Contains ("Ad: ShownativeaddLargeTopLeft\nAd: ShownativeaddLargeTopRight", log.ToString ());
+		Assert.Contains ("Ad: ShowInterstitial", log.ToString ());
+		Engine.Run (4.9f);
+		Shown (first.loading);
+		Engine.Run (0.2f);
+		Hidden (first.loading);
+		Engine.sceneCount = 20;
+		PlayerPrefs.SetInt ("count", 3);
+		var l = LevelMenu ();
+		Engine.Frame ();
+		Hidden (l.lockimages[0], l.lockimages[1]);
+		Shown (l.lockimages[2]);
+		Assert.Equal (2, Press (l.level1));
+		Assert.Equal (3, PlayerPrefs.GetInt ("count"));
+	}
 }

@@ -32,6 +32,7 @@ namespace UnityEngine {
 		static int frame;
 		static float time;
 
+		// Starts over on an empty scene 0, with the engine's state as at launch.
 		public static void Reset ()
 		{
 			buildScene = null;
@@ -61,6 +62,7 @@ namespace UnityEngine {
 				buildScene (level);
 		}
 
+		// Runs frames of 0.02 s for that many seconds.
 		public static void Run (float seconds)
 		{
 			for (int i = 0; i < seconds * 50; i++)
