@@ -10,6 +10,7 @@ public class TroopsFiring : MonoBehaviour {
 	public GameObject model;
 	public AnimationClip firing;
 	public bool animSwitch;
+	bool waiting;
 	// Use this for initialization
 	void Start () {
 		
@@ -17,9 +18,18 @@ public class TroopsFiring : MonoBehaviour {
 
 	}
 	
+	// Deactivating stops the running wait, so a new one starts when the object shows again.
+	void OnEnable () {
+		waiting = false;
+	}
+
 	// Update is called once per frame
 	void Update () {
 
+		// One wait at a time: the next starts once the last one has played its clip.
+		if (waiting)
+			return;
+		waiting = true;
 		if (animSwitch){
 			StartCoroutine(Waiting());
 			
@@ -38,6 +48,7 @@ public class TroopsFiring : MonoBehaviour {
 			model.GetComponent<Animation>().Play("Fire_standing");
 			// Flipping the flag makes Update start the reload coroutine instead.
 			animSwitch = false;
+			waiting = false;
 		}
 		
 		IEnumerator Waiting2()
@@ -46,6 +57,7 @@ public class TroopsFiring : MonoBehaviour {
 			model.GetComponent<Animation>().Play("Reload_squat");
 
 			animSwitch = true;
+			waiting = false;
 			
 		}
 		

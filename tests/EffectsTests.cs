@@ -62,6 +62,7 @@ public class EffectsTests : EngineTest {
 			Engine.Run (2);
 			Assert.True (animation.IsPlaying (clip));
 		}
+		Assert.Equal (3, Regex.Matches (log.ToString (), "Animation plays").Count);
 	}
 
 	[Fact]

@@ -40,6 +40,7 @@ namespace UnityEngine {
 
 		public void Play (string animation)
 		{
+			Debug.Log ("Animation plays " + animation);
 			playing = animation;
 		}
 
