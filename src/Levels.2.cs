@@ -11,19 +11,19 @@ public class Levels : MonoBehaviour {
     public GameObject LoadingPanel;
     public GameObject[] lockImages;
         
-    public static int var = 0;
+    public static int levelsCleared = 0;
 
 
 	void Start () 
 	{
         // GetInt returns 0 when "LevelsCleared" was never saved, so on a first run the loop below
         // unlocks nothing.
-        var = PlayerPrefs.GetInt("LevelsCleared");
-        Debug.Log("PlayerValue "+var);
+        levelsCleared = PlayerPrefs.GetInt("LevelsCleared");
+        Debug.Log("PlayerValue "+levelsCleared);
 
-        // Hides var-1 lock images. For example, LevelsCleared 3 hides locks 0 and 1. The saved
-        // value must stay at most lockImages.Length + 1.
-        for (int i = 0; i < var-1; i++)
+        // Hides levelsCleared-1 lock images. For example, LevelsCleared 3 hides locks 0 and 1.
+        // The saved value must stay at most lockImages.Length + 1.
+        for (int i = 0; i < levelsCleared-1; i++)
         {
             lockImages[i].SetActive(false);
 
