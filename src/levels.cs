@@ -11,13 +11,13 @@ public class levels : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// A missing key reads as 0.
-		int i = PlayerPrefs.GetInt("count");
-		Debug.Log ("count2=" +i);
+		int count = PlayerPrefs.GetInt("count");
+		Debug.Log ("count2=" +count);
 	
 		// Unlocks the first count-1 buttons, so count 0 or 1 unlocks none. Finishing level1 (index
 		// 2) from count 0 gives 1; level2 (index 3) then gives 2, unlocking lockimages[0]. The
 		// array needs at least count-1 entries.
-		for (int j =0 ; j < i-1 ; j++) {
+		for (int j =0 ; j < count-1 ; j++) {
 			lockimages [j].SetActive (false);
 		}
 
