@@ -31,10 +31,10 @@ public class TroopsFiring : MonoBehaviour {
 			return;
 		waiting = true;
 		if (animSwitch){
-			StartCoroutine(Waiting());
+			StartCoroutine(WaitThenFire());
 			
 		} else if (!animSwitch){
-			StartCoroutine(Waiting2());
+			StartCoroutine(WaitThenReload());
 			
 		}
 
@@ -42,7 +42,7 @@ public class TroopsFiring : MonoBehaviour {
 
 
 	
-		IEnumerator Waiting()
+		IEnumerator WaitThenFire()
 		{
 			yield return new WaitForSeconds(2f);
 			model.GetComponent<Animation>().Play("Fire_standing");
@@ -51,7 +51,7 @@ public class TroopsFiring : MonoBehaviour {
 			waiting = false;
 		}
 		
-		IEnumerator Waiting2()
+		IEnumerator WaitThenReload()
 		{
 				yield return new WaitForSeconds(2f);
 			model.GetComponent<Animation>().Play("Reload_squat");
