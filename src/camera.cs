@@ -14,7 +14,7 @@ public class camera : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         // Runs every frame, so cam1 stays off and cam2 on.
-        cam1.gameObject.SetActive(false);
-        cam2.gameObject.SetActive(true);
+        cam1.SetActive(false);
+        cam2.SetActive(true);
 	}
 }

@@ -35,11 +35,11 @@ public class collsion : MonoBehaviour {
 		objarmi4.enabled=false;
 		objarmi5.enabled=false;
 
-		objarmi2.transform.gameObject.SetActive(false);
-		objarmi1.transform.gameObject.SetActive(false);
-		objarmi3.transform.gameObject.SetActive(false);
-		objarmi4.transform.gameObject.SetActive(false);
-		objarmi5.transform.gameObject.SetActive(false);
+		objarmi2.gameObject.SetActive(false);
+		objarmi1.gameObject.SetActive(false);
+		objarmi3.gameObject.SetActive(false);
+		objarmi4.gameObject.SetActive(false);
+		objarmi5.gameObject.SetActive(false);
 	}
 	
 	// Update is called once per frame
@@ -72,11 +72,11 @@ public class collsion : MonoBehaviour {
 	
 			// Objects are activated before their scripts are enabled, so the scripts start on
 			// active objects.
-			objarmi1.transform.gameObject.SetActive(true);
-			objarmi2.transform.gameObject.SetActive(true);
-			objarmi3.transform.gameObject.SetActive(true);
-			objarmi4.transform.gameObject.SetActive(true);
-			objarmi5.transform.gameObject.SetActive(true);
+			objarmi1.gameObject.SetActive(true);
+			objarmi2.gameObject.SetActive(true);
+			objarmi3.gameObject.SetActive(true);
+			objarmi4.gameObject.SetActive(true);
+			objarmi5.gameObject.SetActive(true);
 
 			objarmi1.enabled=true;
 			objarmi2.enabled=true;

@@ -22,7 +22,7 @@ public class compl_fail : MonoBehaviour {
 	{
 		if (col.gameObject.tag =="fail") 
 		{
-			fail.gameObject.SetActive(true);
+			fail.SetActive(true);
 			// Freezing time stops the game behind the fail panel until restart or menu resets
 			// timeScale.
 			Time.timeScale = 0;
@@ -35,7 +35,7 @@ public class compl_fail : MonoBehaviour {
 			
 		{
 			
-			complete.gameObject.SetActive(true);
+			complete.SetActive(true);
 			// count records the highest scene index completed and rises by one only when the
 			// current scene index exceeds it. For example, count 2 in scene 3 becomes 3.
 			int count = PlayerPrefs.GetInt ("count");
