@@ -15,7 +15,7 @@ public class collide : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         // The truck stays undriveable until the animal is loaded.
-        truck.GetComponent<RCCCarControllerV2>().enabled = false;
+        truck.enabled = false;
         cube.SetActive(false);
         lion1.SetActive(false);
         
@@ -39,7 +39,7 @@ public class collide : MonoBehaviour {
             lion.SetActive(false);
                 lion1.SetActive(true);
                 plan.SetActive(false);
-                truck.GetComponent<RCCCarControllerV2>().enabled = true;
+                truck.enabled = true;
                 car.SetActive(true);
            animal.SetActive(false);
 

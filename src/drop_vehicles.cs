@@ -13,8 +13,8 @@ public class drop_vehicles : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        car2.GetComponent<RCCCarControllerV2>().enabled = false;
-        car3.GetComponent<RCCCarControllerV2>().enabled = false;
+        car2.enabled = false;
+        car3.enabled = false;
 	}
 	
 	// Update is called once per frame
@@ -26,8 +26,8 @@ public class drop_vehicles : MonoBehaviour {
         if (other.gameObject.tag == "aaa")
         {
           
-            car1.GetComponent<RCCCarControllerV2>().enabled = false;
-            car2.GetComponent<RCCCarControllerV2>().enabled = true;
+            car1.enabled = false;
+            car2.enabled = true;
             // The camera follows playerCar, so it must change along with the enabled controller.
             obj.playerCar = car2.transform;
             
@@ -36,8 +36,8 @@ public class drop_vehicles : MonoBehaviour {
         }
         if (other.gameObject.tag == "bbb")
         {
-            car2.GetComponent<RCCCarControllerV2>().enabled = false;
-            car3.GetComponent<RCCCarControllerV2>().enabled = true;
+            car2.enabled = false;
+            car3.enabled = true;
             obj.playerCar = car3.transform;
        
         }

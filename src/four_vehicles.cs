@@ -16,9 +16,9 @@ public class four_vehicles : MonoBehaviour {
      public GameObject cub2;
 	// Use this for initialization
 	void Start () {
-        car2.GetComponent<RCCCarControllerV2>().enabled = false;
-        car3.GetComponent<RCCCarControllerV2>().enabled = false;
-        car4.GetComponent<RCCCarControllerV2>().enabled = false;
+        car2.enabled = false;
+        car3.enabled = false;
+        car4.enabled = false;
         cube.SetActive(false);
         cub1.SetActive(false);
         cub2.SetActive(false);
@@ -36,8 +36,8 @@ public class four_vehicles : MonoBehaviour {
         if (other.gameObject.tag == "cube")
         {
 
-            car1.GetComponent<RCCCarControllerV2>().enabled = false;
-            car2.GetComponent<RCCCarControllerV2>().enabled = true;
+            car1.enabled = false;
+            car2.enabled = true;
             obj.playerCar = car2.transform;
 
             cube.SetActive(true);
@@ -48,8 +48,8 @@ public class four_vehicles : MonoBehaviour {
         }
         if (other.gameObject.tag == "cube1")
         {
-            car2.GetComponent<RCCCarControllerV2>().enabled = false;
-            car3.GetComponent<RCCCarControllerV2>().enabled = true;
+            car2.enabled = false;
+            car3.enabled = true;
             obj.playerCar = car3.transform;
             cub1.SetActive(true);
             cube0.SetActive(false);
@@ -60,8 +60,8 @@ public class four_vehicles : MonoBehaviour {
         }
         if (other.gameObject.tag == "cub2")
         {
-            car3.GetComponent<RCCCarControllerV2>().enabled = false;
-            car4.GetComponent<RCCCarControllerV2>().enabled = true;
+            car3.enabled = false;
+            car4.enabled = true;
             obj.playerCar = car4.transform;
             cub2.SetActive(true);
              cube0.SetActive(false);
@@ -71,8 +71,8 @@ public class four_vehicles : MonoBehaviour {
         // Finish disables the last two cars and freezes time while the camera stays on car4.
         if (other.gameObject.tag == "Finish")
         {
-            car3.GetComponent<RCCCarControllerV2>().enabled = false;
-            car4.GetComponent<RCCCarControllerV2>().enabled = false;
+            car3.enabled = false;
+            car4.enabled = false;
             obj.playerCar = car4.transform;
             Debug.Log("complete");
             Time.timeScale = 0;

@@ -20,7 +20,7 @@ public class two_animals : MonoBehaviour
     void Start()
     {
         // Driving stays off from the start and is re-enabled only by the "khan" trigger.
-        truck.GetComponent<RCCCarControllerV2>().enabled = false;
+        truck.enabled = false;
         cube.SetActive(false);
         goat.SetActive(false);
         plan2.SetActive(false);
@@ -55,7 +55,7 @@ public class two_animals : MonoBehaviour
             cam1.SetActive(false);
             cam2.SetActive(true);
             
-            truck.GetComponent<RCCCarControllerV2>().enabled = true;
+            truck.enabled = true;
         }
     }
 }
